@@ -1,0 +1,251 @@
+using System.Web.Mvc;
+using ProjectPhase1.Models;
+using System.Linq;
+using System;
+using System.Collections.Generic;
+using System.IO;
+
+
+namespace ProjectPhase1.Controllers
+{
+    public class AdminController : Controller
+    {
+        private LogInEntities le = new LogInEntities();
+        public  ActionResult Index()
+        {
+            return View();
+        }
+
+        public ActionResult Search()
+        {
+
+            return View();
+
+        }
+
+        public ActionResult Search2(string Id)
+        {
+            int id = int.Parse(Id);
+            
+            Item item = null;
+
+            try
+            {
+              item  = le.Items.First(a => a.ItemId == id);
+
+            }
+            catch (Exception er) { Console.WriteLine(er); }
+
+            if (item != null)
+            { RedirectToAction("Admin/ViewItem", item); }
+            return View("Search");
+        }
+        public ActionResult LogOut()
+        {
+            Session.Remove("Name");
+            Session["Name"] = null;
+            ViewBag.SignInMessage = "You are loged out.";
+            return RedirectToAction("Home/LogIn");
+        }
+        public ActionResult AddUser()
+        {
+
+            return View();
+        }
+        public ActionResult AddUser2(LogIn lg)
+        {
+            LogIn ln = new LogIn();
+            try
+            {
+                ln = le.LogIns.First(x => x.Email.Equals(lg.Email) || x.Name.Equals(lg.Name));
+                ViewBag.Message = "User already Exists. Select a unique user name and email id.";
+                return View("AddUser");
+                
+            }
+            catch (Exception e)
+            {
+                le.LogIns.Add(lg);
+                le.SaveChanges();
+                ViewBag.Message = "A new User has been Successfully Added.";
+                return View("AddUser");
+
+            }
+        }
+
+        public ActionResult ViewAllUsers()
+        {
+            List<LogIn> user = le.LogIns.ToList();
+            return View(user);
+
+        }
+
+        public ActionResult View1()
+        { 
+            return View();
+        }
+        
+        
+        public ActionResult DeleteUser()
+        {
+            List<LogIn> nam = le.LogIns.ToList();
+            return View(nam);
+
+        }
+
+
+        public ActionResult Delete2(int Id)
+        {
+            int uid = Id;
+            LogIn log = new LogIn();
+            log = le.LogIns.First(a => a.Id == uid);
+            if (log != null)
+            {
+                le.LogIns.Remove(log);
+                le.SaveChanges();
+            }
+            return View("DeleteUser");
+        }
+        public ActionResult FileManage()
+        {
+
+            return View();
+        }
+
+        public ActionResult EditUser()
+        {
+
+            ViewBag.Title = "Edit User";
+            return View(le.LogIns.ToList());
+
+
+        }
+        public ActionResult Edit(int Id)
+        {
+            ViewBag.Title = "Edit User";
+            LogIn logIn = le.LogIns.First(x => x.Id == Id);
+            return View(logIn);
+
+        }
+        [HttpPost]
+        public ActionResult SaveEdit(LogIn log)
+        {
+            LogIn editRecord = le.LogIns.First(x => x.Id == log.Id);
+            editRecord.Name = log.Name;
+            editRecord.Password = log.Password;
+            editRecord.PhoneNo = log.PhoneNo;
+            le.SaveChanges();
+            return RedirectToAction("EditUser");
+
+        }
+
+
+
+
+        public ActionResult AddNewItem()
+        {
+            return View();
+
+        }
+        [HttpPost]
+        public ActionResult AddNew2(Item it)
+        {
+            
+            string fileName = "";
+            Item i = new Item();
+            try
+            {
+                for (int j = 0; j < Request.Files.Count; j++)
+                {
+
+                    var files = Request.Files[j];
+                    string testfiles = Path.GetFileName(files.FileName);
+                    fileName = testfiles.ToString();
+
+                    files.SaveAs(Server.MapPath("~\\Content\\images\\store\\" + testfiles));
+                }
+
+                  it.ImgFile = fileName;
+                i = le.Items.First(x => x.Name.Equals(it.Name));
+                ViewBag.Message = "Item already Exists..";
+                return View("AddNewItem");
+
+
+            }
+            catch (Exception e)
+            {
+                le.Items.Add(it);
+                le.SaveChanges();
+                ViewBag.Message = "A new Item has been Successfully Added.";
+                return View("AddNewItem");
+            }
+        }
+        public ActionResult DeleteItem()
+        {
+            List<Item> item = le.Items.ToList();
+            return View(item);
+        }
+
+
+        [HttpGet]
+        public ActionResult DeleteItem2(int id)
+        {
+            Item log = new Item();
+            try
+            {
+                log = le.Items.First(a => a.ItemId == id);
+                if (log != null)
+                {
+                    le.Items.Remove(log);
+                    le.SaveChanges();
+                }
+                return RedirectToAction("DeleteItem");
+            }
+            catch (Exception e) { return View("DeleteItem"); }
+        }
+        public ActionResult ViewAllItems()
+        {
+            List<Item> item = le.Items.ToList();
+            return View(item);
+        }
+        public ActionResult ViewItem()
+        {
+
+            return View();
+        }
+
+
+        public ActionResult UpdateItem()
+        {
+
+            ViewBag.Title = "Update Item";
+            return View(le.Items.ToList());
+
+
+        }
+        [HttpGet]
+        public ActionResult UpdateItem2(int id)
+        {
+            ViewBag.Title = "Update Item";
+            Item item = le.Items.First(x => x.ItemId == id);
+            return View(item);
+
+        }
+        [HttpPost]
+        public ActionResult SaveEdit2(Item it)
+        {
+            try
+            {
+                Item editRecord = le.Items.First(x => x.ItemId == it.ItemId);
+                editRecord.Name = it.Name;
+                editRecord.Quantity = it.Quantity;
+                editRecord.Price = it.Price;
+                editRecord.Category = it.Category;
+
+                le.SaveChanges();
+
+                return RedirectToAction("UpdateItem", le.Items.ToList());
+            }
+            catch (Exception e) { return RedirectToAction("UpdateItem", le.Items.ToList()); }
+        }
+    }
+}
