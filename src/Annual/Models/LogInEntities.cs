@@ -12,7 +12,7 @@ namespace ProjectPhase1.Models
     
         protected override void OnModelCreating(DbModelBuilder modelBuilder)
         {
-            throw new UnintentionalCodeFirstException();
+            modelBuilder.Entity<Galery>().HasKey(g => g.GalId);
         }
     
         public DbSet<LogIn> LogIns { get; set; }

@@ -37,7 +37,7 @@ namespace ProjectPhase1.Controllers
             catch (Exception er) { Console.WriteLine(er); }
 
             if (item != null)
-            { RedirectToAction("Admin/ViewItem", item); }
+            { return RedirectToAction("ViewItem", item); }
             return View("Search");
         }
         public ActionResult LogOut()
@@ -45,7 +45,7 @@ namespace ProjectPhase1.Controllers
             Session.Remove("Name");
             Session["Name"] = null;
             ViewBag.SignInMessage = "You are loged out.";
-            return RedirectToAction("Home/LogIn");
+            return RedirectToAction("LogIn", "Home");
         }
         public ActionResult AddUser()
         {
@@ -103,7 +103,7 @@ namespace ProjectPhase1.Controllers
                 le.LogIns.Remove(log);
                 le.SaveChanges();
             }
-            return View("DeleteUser");
+            return RedirectToAction("DeleteUser");
         }
         public ActionResult FileManage()
         {
@@ -161,7 +161,7 @@ namespace ProjectPhase1.Controllers
                     string testfiles = Path.GetFileName(files.FileName);
                     fileName = testfiles.ToString();
 
-                    files.SaveAs(Server.MapPath("~\\Content\\images\\store\\" + testfiles));
+                    files.SaveAs(Server.MapPath("~/Content/images/store/" + testfiles));
                 }
 
                   it.ImgFile = fileName;
@@ -207,10 +207,10 @@ namespace ProjectPhase1.Controllers
             List<Item> item = le.Items.ToList();
             return View(item);
         }
-        public ActionResult ViewItem()
+        public ActionResult ViewItem(Item item)
         {
 
-            return View();
+            return View(item);
         }
 
 

@@ -1,0 +1,1 @@
+<%@ Application Inherits="ProjectPhase1.MvcApplication" Language="C#" %>
