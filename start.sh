@@ -5,7 +5,6 @@ cd "$(dirname "$0")"
 dotnet build src/ProjectPhase1 -nologo -v q
 xsp=$PWD/stubs/xsp4/out
 if [ ! -f $xsp/xsp4.exe ]; then
-    # Debian's xsp4 needs Mono.Security.Protocol.Tls, which Mono 6.8 lacks
     cecil=/usr/lib/mono/gac/Mono.Cecil/0.11.0.0__0738eb9f132ed756
     mkdir -p $xsp
     mcs -t:library -out:$xsp/XspTls.dll stubs/xsp4/XspTls.cs

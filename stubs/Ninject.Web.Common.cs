@@ -37,7 +37,6 @@ namespace Ninject.Web.Common
         }
     }
 
-    // Nothing is bound in request scope: there is nothing to release at a request's end.
     public class OnePerRequestHttpModule : IHttpModule
     {
         public void Init(HttpApplication context)
@@ -49,7 +48,6 @@ namespace Ninject.Web.Common
         }
     }
 
-    // The application has no members to inject.
     public class HttpApplicationInitializationHttpModule : OnePerRequestHttpModule
     {
     }

@@ -7,7 +7,7 @@ namespace ProjectPhase1.Models
     using System.Data.SQLite;
     using System.Data.SQLite.EF6;
 
-    // LogInEntities on SQLite, as SQL Server can't run here (App_Data/schema.sql makes its tables)
+    // LogInEntities on SQLite, as SQL Server can't run here
     public class SQLiteConfiguration : DbConfiguration, IDbProviderFactoryResolver
     {
         public SQLiteConfiguration()

@@ -11,6 +11,13 @@ namespace ProjectPhase1.Controllers
     public class AdminController : Controller
     {
         private LogInEntities le = new LogInEntities();
+        protected override void OnActionExecuting(ActionExecutingContext filterContext)
+        {
+            if (Session["Name"] == null && le.LogIns.Any())
+            {
+                filterContext.Result = RedirectToAction("LogIn", "Home");
+            }
+        }
         public  ActionResult Index()
         {
             return View();
@@ -160,6 +167,11 @@ namespace ProjectPhase1.Controllers
                     var files = Request.Files[j];
                     string testfiles = Path.GetFileName(files.FileName);
                     fileName = testfiles.ToString();
+                    if (!new[] { "", ".jpg", ".jpeg", ".png", ".gif" }.Contains(Path.GetExtension(testfiles).ToLower()))
+                    {
+                        ViewBag.Message = "Only image files can be added.";
+                        return View("AddNewItem");
+                    }
 
                     files.SaveAs(Server.MapPath("~/Content/images/store/" + testfiles));
                 }
