@@ -61,10 +61,9 @@ namespace ProjectPhase1.Controllers
         }
         public ActionResult AddUser2(LogIn lg)
         {
-            LogIn ln = new LogIn();
             try
             {
-                ln = le.LogIns.First(x => x.Email.Equals(lg.Email) || x.Name.Equals(lg.Name));
+                LogIn ln = le.LogIns.First(x => x.Email.Equals(lg.Email) || x.Name.Equals(lg.Name));
                 ViewBag.Message = "User already Exists. Select a unique user name and email id.";
                 return View("AddUser");
                 
@@ -102,9 +101,7 @@ namespace ProjectPhase1.Controllers
 
         public ActionResult Delete2(int Id)
         {
-            int uid = Id;
-            LogIn log = new LogIn();
-            log = le.LogIns.First(a => a.Id == uid);
+            LogIn log = le.LogIns.First(a => a.Id == Id);
             if (log != null)
             {
                 le.LogIns.Remove(log);
@@ -158,26 +155,24 @@ namespace ProjectPhase1.Controllers
         {
             
             string fileName = "";
-            Item i = new Item();
             try
             {
                 for (int j = 0; j < Request.Files.Count; j++)
                 {
 
-                    var files = Request.Files[j];
-                    string testfiles = Path.GetFileName(files.FileName);
-                    fileName = testfiles.ToString();
-                    if (!new[] { "", ".jpg", ".jpeg", ".png", ".gif" }.Contains(Path.GetExtension(testfiles).ToLower()))
+                    var file = Request.Files[j];
+                    fileName = Path.GetFileName(file.FileName);
+                    if (!new[] { "", ".jpg", ".jpeg", ".png", ".gif" }.Contains(Path.GetExtension(fileName).ToLower()))
                     {
                         ViewBag.Message = "Only image files can be added.";
                         return View("AddNewItem");
                     }
 
-                    files.SaveAs(Server.MapPath("~/Content/images/store/" + testfiles));
+                    file.SaveAs(Server.MapPath("~/Content/images/store/" + fileName));
                 }
 
                   it.ImgFile = fileName;
-                i = le.Items.First(x => x.Name.Equals(it.Name));
+                Item i = le.Items.First(x => x.Name.Equals(it.Name));
                 ViewBag.Message = "Item already Exists..";
                 return View("AddNewItem");
 
@@ -201,10 +196,9 @@ namespace ProjectPhase1.Controllers
         [HttpGet]
         public ActionResult DeleteItem2(int id)
         {
-            Item log = new Item();
             try
             {
-                log = le.Items.First(a => a.ItemId == id);
+                Item log = le.Items.First(a => a.ItemId == id);
                 if (log != null)
                 {
                     le.Items.Remove(log);
