@@ -80,8 +80,8 @@ namespace ProjectPhase1.Controllers
 
         public ActionResult ViewAllUsers()
         {
-            List<LogIn> user = le.LogIns.ToList();
-            return View(user);
+            List<LogIn> users = le.LogIns.ToList();
+            return View(users);
 
         }
 
@@ -93,8 +93,8 @@ namespace ProjectPhase1.Controllers
         
         public ActionResult DeleteUser()
         {
-            List<LogIn> nam = le.LogIns.ToList();
-            return View(nam);
+            List<LogIn> users = le.LogIns.ToList();
+            return View(users);
 
         }
 
@@ -188,8 +188,8 @@ namespace ProjectPhase1.Controllers
         }
         public ActionResult DeleteItem()
         {
-            List<Item> item = le.Items.ToList();
-            return View(item);
+            List<Item> items = le.Items.ToList();
+            return View(items);
         }
 
 
@@ -198,10 +198,10 @@ namespace ProjectPhase1.Controllers
         {
             try
             {
-                Item log = le.Items.First(a => a.ItemId == id);
-                if (log != null)
+                Item item = le.Items.First(a => a.ItemId == id);
+                if (item != null)
                 {
-                    le.Items.Remove(log);
+                    le.Items.Remove(item);
                     le.SaveChanges();
                 }
                 return RedirectToAction("DeleteItem");
@@ -210,8 +210,8 @@ namespace ProjectPhase1.Controllers
         }
         public ActionResult ViewAllItems()
         {
-            List<Item> item = le.Items.ToList();
-            return View(item);
+            List<Item> items = le.Items.ToList();
+            return View(items);
         }
         public ActionResult ViewItem(Item item)
         {
